@@ -10,6 +10,8 @@ using MyApp.Common.Data.Projections;
 using MyApp.Common.Enums;
 
 namespace MyApp.AlbaransCompra.StdFormPlugin.Components;
+[Microsoft.AspNetCore.Components.Route("/albaracompra_form")]
+[Microsoft.AspNetCore.Components.Route("/albaracompra_form/{Id:guid}")]
 public class AlbaraCompraForm : AlbaraCompraFormBase
 {
     protected override void BuildRenderTree(Microsoft.AspNetCore.Components.Rendering.RenderTreeBuilder __builder)

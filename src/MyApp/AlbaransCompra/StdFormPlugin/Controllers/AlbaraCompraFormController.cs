@@ -906,7 +906,7 @@ namespace MyApp.AlbaransCompra.StdFormPlugin.Controllers
                   isValidationFlyoutButtonVisible: IsValidationFlyoutButtonVisible,
                   isImportsFlyoutVisible: IsImportsFlyoutVisible,
                   isMostrarReportValidationPopupVisible: IsMostrarReportValidationPopupVisible,
-                  isReportPopupVisible: IsReportPopupVisible,
+                  isReportPopupVisible: MostrarReportFactura,
                   isFacturarModelButtonEnabled: IsFacturarModelButtonEnabled,
                   isFacturarPopupVisible: false);
           }

@@ -1,0 +1,9 @@
+namespace MyApp.Common.Enums
+{
+    public enum AdsToastLevel
+    {
+        Success,
+        Error,
+        Warning
+    }
+}

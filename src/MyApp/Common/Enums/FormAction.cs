@@ -1,0 +1,9 @@
+namespace MyApp.Common.Enums
+{
+    public enum FormAction
+    {
+        Create,
+        Modify,
+        Clone
+    }
+}

@@ -1,0 +1,4 @@
+namespace MyApp.Application.Features.FormaPagoFeatures.Projections
+{
+    public record FormaPagoMinimalRes(string CodiFormaPago, string NomFormaPago);
+}

@@ -1,0 +1,4 @@
+namespace MyApp.Application.Features.ModalitatIvaFeatures.Projections
+{
+    public record ModalitatIvaMinimalRes(string CodiModalitatIva, string Descripcio);
+}

@@ -1,0 +1,4 @@
+namespace MyApp.Application.Features.SerieLotFeatures.Projections
+{
+    public record SerieLotMinimalRes(string CodiSerieLot, string CodiArticle);
+}
