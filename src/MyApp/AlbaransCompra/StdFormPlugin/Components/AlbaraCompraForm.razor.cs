@@ -410,7 +410,7 @@ public class AlbaraCompraForm : AlbaraCompraFormBase
                                             Microsoft.AspNetCore.Components.EventCallback.Factory.Create<System.String>(this, Microsoft.AspNetCore.Components.CompilerServices.RuntimeHelpers.CreateInferredEventCallback(this, __value => Controller.EditModel.CodiSerie = __value, Controller.EditModel.CodiSerie)));
 
                                         __builder8.AddComponentParameter(172, "TextExpression",
-                                            () => Controller.EditModel.CodiSerie);
+                                            (System.Linq.Expressions.Expression<System.Func<System.String>>)(() => Controller.EditModel.CodiSerie));
 
                                         __builder8.CloseComponent();
                                     }));
@@ -448,7 +448,7 @@ public class AlbaraCompraForm : AlbaraCompraFormBase
                                             Microsoft.AspNetCore.Components.EventCallback.Factory.Create<System.String>(this, Microsoft.AspNetCore.Components.CompilerServices.RuntimeHelpers.CreateInferredEventCallback(this, __value => estatDesc = __value, estatDesc)));
 
                                         __builder8.AddComponentParameter(184, "TextExpression",
-                                            () => estatDesc);
+                                            (System.Linq.Expressions.Expression<System.Func<System.String>>)(() => estatDesc));
 
                                         __builder8.CloseComponent();
                                     }));
@@ -480,7 +480,7 @@ public class AlbaraCompraForm : AlbaraCompraFormBase
                                             Microsoft.AspNetCore.Components.EventCallback.Factory.Create<System.String>(this, Microsoft.AspNetCore.Components.CompilerServices.RuntimeHelpers.CreateInferredEventCallback(this, __value => Controller.EditModel.Referencia = __value, Controller.EditModel.Referencia)));
 
                                         __builder8.AddComponentParameter(195, "TextExpression",
-                                            () => Controller.EditModel.Referencia);
+                                            (System.Linq.Expressions.Expression<System.Func<System.String>>)(() => Controller.EditModel.Referencia));
 
                                         __builder8.CloseComponent();
                                     }));
@@ -957,7 +957,7 @@ public class AlbaraCompraForm : AlbaraCompraFormBase
                                             Microsoft.AspNetCore.Components.EventCallback.Factory.Create<System.String>(this, Microsoft.AspNetCore.Components.CompilerServices.RuntimeHelpers.CreateInferredEventCallback(this, __value => Controller.EditModel.Notes = __value, Controller.EditModel.Notes)));
 
                                         __builder8.AddComponentParameter(492, "TextExpression",
-                                            () => Controller.EditModel.Notes);
+                                            (System.Linq.Expressions.Expression<System.Func<System.String>>)(() => Controller.EditModel.Notes));
 
                                         __builder8.CloseComponent();
                                     }));

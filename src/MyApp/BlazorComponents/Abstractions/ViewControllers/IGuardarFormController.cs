@@ -1,0 +1,9 @@
+namespace MyApp.BlazorServer.Abstractions.ViewControllers
+{
+    public interface IGuardarFormController
+    {
+        bool GetCanSave();
+        Task HandleValidSubmitAsync();
+        Task HandleInvalidSubmitAsync();
+    }
+}

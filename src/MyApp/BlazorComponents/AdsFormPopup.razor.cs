@@ -1,0 +1,14 @@
+using Microsoft.AspNetCore.Components;
+
+namespace MyApp.BlazorComponents;
+
+public partial class AdsFormPopup
+{
+    [Parameter] public bool Visible { get; set; }
+    [Parameter] public string HeaderText { get; set; }
+    /// <summary>Raised by the header's close button; the caller decides whether Visible goes false.</summary>
+    [Parameter] public EventCallback OnClosing { get; set; }
+    /// <summary>Raised by the header's save button, shown only when a handler is given.</summary>
+    [Parameter] public EventCallback OnSaving { get; set; }
+    [Parameter] public RenderFragment ChildContent { get; set; }
+}
