@@ -4,6 +4,8 @@ set -e
 cd "$(dirname "$0")"
 dotnet build examples/Host/Host.csproj
 dotnet build stubs/MyApp.Api/MyApp.Api.csproj
-trap 'kill 0' EXIT
-dotnet run --no-build --project stubs/MyApp.Api -- --urls http://127.0.0.1:5081 &
-ASPNETCORE_ENVIRONMENT=Development dotnet run --no-build --no-launch-profile --project examples/Host -- --urls http://127.0.0.1:5080
+dotnet stubs/MyApp.Api/bin/Debug/net10.0/MyApp.Api.dll --urls http://127.0.0.1:5081 &
+API=$!
+trap 'kill $API 2>/dev/null' EXIT
+cd examples/Host
+ASPNETCORE_ENVIRONMENT=Development dotnet bin/Debug/net10.0/Host.dll --urls http://127.0.0.1:5080
