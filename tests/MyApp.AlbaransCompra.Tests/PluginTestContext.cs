@@ -1,3 +1,4 @@
+using System.Globalization;
 using AngleSharp.Dom;
 using Bunit.Rendering;
 using Microsoft.AspNetCore.Builder;
@@ -19,10 +20,16 @@ public abstract class PluginTestContext : BunitContext, IAsyncLifetime
     protected static readonly Guid IdAlbaraDesat = Guid.Parse("3f2a1c9e-0000-4000-8000-000000000001");
     private WebApplication _api;
 
-    static PluginTestContext() => DefaultWaitTimeout = TimeSpan.FromSeconds(10);
+    // Amounts are asserted as the invariant culture writes them, whatever the machine's culture.
+    static PluginTestContext()
+    {
+        DefaultWaitTimeout = TimeSpan.FromSeconds(10);
+        CultureInfo.DefaultThreadCurrentCulture = CultureInfo.InvariantCulture;
+    }
 
     public async Task InitializeAsync()
     {
+        CultureInfo.CurrentCulture = CultureInfo.InvariantCulture;
         _api = ApiServer.Build(["--urls", "http://127.0.0.1:0", "--Logging:LogLevel:Default=Warning"]);
         await _api.StartAsync();
         Services.AddAdsBlazorComponents();
