@@ -94,7 +94,7 @@ public class AlbaraCompraFormTests : PluginTestContext
         Boto(cut, "popup-primary").Click();
 
         AssertToast(cut, "success", "Albarà eliminat");
-        Assert.EndsWith("/albaranscompra?reloadSettings=true", Navigation.Uri);
+        Espera(() => Assert.EndsWith("/albaranscompra?reloadSettings=true", Navigation.Uri));
         var facade = Services.GetRequiredService<IAlbaraCompraFormFacade>();
         Assert.False(await facade.ValidaRegistreExisteixPerSessioAsync(IdAlbaraDesat));
     }
