@@ -156,6 +156,27 @@ public class AlbaraCompraArticlesTests : PluginTestContext
     }
 
     [Fact]
+    public void HeaderSave_ValidatesLikeTheToolbar_AndSendsNoInvalidLine()
+    {
+        var cut = ObrirArticles();
+
+        Boto(Grid(cut), "tt-new-model").Click();
+        var popup = Popup(cut);
+        Tria(popup, "codiarticle_combobox", "A001");
+        // The header's save is a submit button of the line's form; bunit reaches a form by its
+        // id only among siblings, so the submit that a browser makes is made here.
+        var desa = Quiet(popup).Find(".ads-popup-header button[title=Guardar]");
+        Assert.Equal("submit", desa.GetAttribute("type"));
+        popup.Find($"form#{desa.GetAttribute("form")}").Submit();
+
+        AssertToast(cut, "warning", "Registre invàlid");
+        Boto(popup, "Errors").Click();
+        Assert.Contains("Les unitats són obligatòries", popup.Find(".dxbl-flyout").TextContent);
+        Assert.DoesNotContain(cut.FindAll(".ads-toast-success"), t => t.TextContent.Contains("Línia creada"));
+        Assert.Equal(2, Files(cut).Length);
+    }
+
+    [Fact]
     public void ClosingAChangedLine_AsksFirst_AndDiscardsTheChange()
     {
         var cut = ObrirArticles();
