@@ -8,7 +8,7 @@ public partial class AdsFormPopup
     [Parameter] public string HeaderText { get; set; }
     /// <summary>Raised by the header's close button; the caller decides whether Visible goes false.</summary>
     [Parameter] public EventCallback OnClosing { get; set; }
-    /// <summary>Raised by the header's save button, shown only when a handler is given, unless FormId is given.</summary>
+    /// <summary>The header's save button shows only when a handler is given; it raises it when no FormId is given.</summary>
     [Parameter] public EventCallback OnSaving { get; set; }
     /// <summary>The id of the form that the header's save button submits, so that form validates before it saves.</summary>
     [Parameter] public string FormId { get; set; }
