@@ -48,10 +48,11 @@ public class AlbaraCompraFormTests : PluginTestContext
     }
 
     [Fact]
-    public void StoredNote_IsModifiedAndSaved()
+    public async Task StoredNote_IsModifiedAndSaved()
     {
         var cut = ObrirFormulari(IdAlbaraDesat, "");
         Assert.True(Boto(cut, "Guardar").HasAttribute("disabled"));
+        Assert.Equal("12.0000", Valor(cut, "importports_spinedit"));
 
         Escriu(cut, "referencia_textbox", "FO-0999");
         Assert.False(Boto(cut, "Guardar").HasAttribute("disabled"));
@@ -62,6 +63,15 @@ public class AlbaraCompraFormTests : PluginTestContext
         cut.WaitForAssertion(() => Assert.True(Boto(cut, "Guardar").HasAttribute("disabled")));
         Assert.Equal("FO-0999", Valor(cut, "referencia_textbox"));
         Assert.Equal("0000001", Valor(cut, "codi_spinedit"));
+
+        // Invoiced meanwhile from elsewhere: the refused save keeps the edits for a retry.
+        var facade = Services.GetRequiredService<IAlbaraCompraFormFacade>();
+        await facade.FacturarModelAsync(await facade.InitModificarModelAsync(IdAlbaraDesat), DateTime.Now, DateTime.Now);
+        Escriu(cut, "referencia_textbox", "FO-1000");
+        Quiet(cut).Find("form").Submit();
+        AssertToast(cut, "error", "L'albarà està liquidat/tancat");
+        Assert.Equal("FO-1000", Valor(cut, "referencia_textbox"));
+        Assert.False(Boto(cut, "Guardar").HasAttribute("disabled"));
     }
 
     [Fact]

@@ -903,7 +903,7 @@ public class AlbaraCompraForm : AlbaraCompraFormBase
                                     __builder7.AddAttribute(465, "ChildContent", (Microsoft.AspNetCore.Components.RenderFragment<object>)((context) => (__builder8) =>
                                     {
                                         //Import de Ports
-                                        __Blazor.MyApp.AlbaransCompra.StdFormPlugin.Components.AlbaraCompraForm.TypeInference.CreateAdsSpinEdit_16<decimal>(__builder8, 466, 467, "importports_spinedit", 468, "d4", 469, Controller.GetIsFormReadOnly(), 470, Controller.EditModel.ImportPorts, 471, Microsoft.AspNetCore.Components.EventCallback.Factory.Create<decimal>(this, Microsoft.AspNetCore.Components.CompilerServices.RuntimeHelpers.CreateInferredEventCallback(this, __value => Controller.EditModel.ImportPorts = __value, Controller.EditModel.ImportPorts)), 472, () => Controller.EditModel.ImportPorts);
+                                        __Blazor.MyApp.AlbaransCompra.StdFormPlugin.Components.AlbaraCompraForm.TypeInference.CreateAdsSpinEdit_16<decimal>(__builder8, 466, 467, "importports_spinedit", 468, "n4", 469, Controller.GetIsFormReadOnly(), 470, Controller.EditModel.ImportPorts, 471, Microsoft.AspNetCore.Components.EventCallback.Factory.Create<decimal>(this, Microsoft.AspNetCore.Components.CompilerServices.RuntimeHelpers.CreateInferredEventCallback(this, __value => Controller.EditModel.ImportPorts = __value, Controller.EditModel.ImportPorts)), 472, () => Controller.EditModel.ImportPorts);
                                     }));
 
                                     __builder7.CloseComponent();

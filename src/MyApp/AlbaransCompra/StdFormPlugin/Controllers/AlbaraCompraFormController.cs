@@ -620,24 +620,28 @@ namespace MyApp.AlbaransCompra.StdFormPlugin.Controllers
         {
             // 1- Actualitzem el model de disc
             dbResult = await ModificarModelHandlerAsync();
-            // 2. Actualitzem el model d'edició
-            await RefreshModelModificatAsync(EditModel.Id);
-            // 3. Actualitzem les propietats del model de visualització i d'algunes propietas
-            //    del model d'edició que s'hagin pogut modificar al formulari
-            RefreshRootModel();
+            // Only a saved note is reloaded: a refused save keeps the user's edits.
+            if (dbResult.Succeeded)
+            {
+                // 2. Actualitzem el model d'edició
+                await RefreshModelModificatAsync(EditModel.Id);
+                // 3. Actualitzem les propietats del model de visualització i d'algunes propietas
+                //    del model d'edició que s'hagin pogut modificar al formulari
+                RefreshRootModel();
+            }
         }
         
         DisplayToast(dbResult);
         // Actualitzem el color del botó d'esborrar segons l'estat del model
         if (dbResult.Succeeded)
         {
-          // Only a successful save clears IsDirty and re-enables the delete button. After a
-          // failure the form stays dirty, so the user can retry or is asked for confirmation on
-          // close.
+          // Only a successful save clears IsDirty and re-enables the delete button, if the note is
+          // Pendent. After a failure the form stays dirty, so the user can retry or is asked for
+          // confirmation on close.
           SetUIFlags(
                 mostrarSortirPopupVisible: MostrarSortirPopupVisible,
                 mostrarEliminarModelPopupVisible: MostrarEliminarModelPopupVisible,
-                isEliminarModelButtonEnabled: true,
+                isEliminarModelButtonEnabled: EditModel.Estat == EstatsDocumentEnum.Pendent,
                 isDirty: false,
                 expandGroups: ExpandGroups,
                 isLoadingForm: IsLoadingForm,
