@@ -61,6 +61,7 @@ public class AlbaraCompraFormTests : PluginTestContext
 
         AssertToast(cut, "success", "Albarà modificat");
         cut.WaitForAssertion(() => Assert.True(Boto(cut, "Guardar").HasAttribute("disabled")));
+        Assert.False(Boto(cut, "Eliminar").HasAttribute("disabled"));
         Assert.Equal("FO-0999", Valor(cut, "referencia_textbox"));
         Assert.Equal("0000001", Valor(cut, "codi_spinedit"));
 

@@ -635,13 +635,13 @@ namespace MyApp.AlbaransCompra.StdFormPlugin.Controllers
         // Actualitzem el color del botó d'esborrar segons l'estat del model
         if (dbResult.Succeeded)
         {
-          // Only a successful save clears IsDirty and re-enables the delete button, if the note is
-          // Pendent. After a failure the form stays dirty, so the user can retry or is asked for
-          // confirmation on close.
+          // Only a successful save clears IsDirty. The delete button keeps what the reload set from
+          // the note's state. After a failure the form stays dirty, so the user can retry or is
+          // asked for confirmation on close.
           SetUIFlags(
                 mostrarSortirPopupVisible: MostrarSortirPopupVisible,
                 mostrarEliminarModelPopupVisible: MostrarEliminarModelPopupVisible,
-                isEliminarModelButtonEnabled: EditModel.Estat == EstatsDocumentEnum.Pendent,
+                isEliminarModelButtonEnabled: IsEliminarModelButtonEnabled,
                 isDirty: false,
                 expandGroups: ExpandGroups,
                 isLoadingForm: IsLoadingForm,
