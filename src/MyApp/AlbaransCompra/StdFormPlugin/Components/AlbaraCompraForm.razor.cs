@@ -41,11 +41,11 @@ public class AlbaraCompraForm : AlbaraCompraFormBase
                 // This name is the only identifier given to the EditForm. Lookups by name depend
                 // on it staying as it is.
                 __builder2.AddComponentParameter(7, "name", "albaracompra_form");
-                __builder2.AddComponentParameter(8, "Model", (object)Controller.EditModel);
+                __builder2.AddComponentParameter(8, "Model", Controller.EditModel);
                 // Valid and invalid submits both go to the controller. FluentValidation runs
                 // before the form picks which one to call.
-                __builder2.AddComponentParameter(9, "OnValidSubmit", (Microsoft.AspNetCore.Components.EventCallback<Microsoft.AspNetCore.Components.Forms.EditContext>)Microsoft.AspNetCore.Components.EventCallback.Factory.Create<Microsoft.AspNetCore.Components.Forms.EditContext>(this, Controller.HandleValidSubmitAsync));
-                __builder2.AddComponentParameter(10, "OnInvalidSubmit", (Microsoft.AspNetCore.Components.EventCallback<Microsoft.AspNetCore.Components.Forms.EditContext>)Microsoft.AspNetCore.Components.EventCallback.Factory.Create<Microsoft.AspNetCore.Components.Forms.EditContext>(this, Controller.HandleInvalidSubmitAsync));
+                __builder2.AddComponentParameter(9, "OnValidSubmit", Microsoft.AspNetCore.Components.EventCallback.Factory.Create<Microsoft.AspNetCore.Components.Forms.EditContext>(this, Controller.HandleValidSubmitAsync));
+                __builder2.AddComponentParameter(10, "OnInvalidSubmit", Microsoft.AspNetCore.Components.EventCallback.Factory.Create<Microsoft.AspNetCore.Components.Forms.EditContext>(this, Controller.HandleInvalidSubmitAsync));
 
 
                 // EditFormContext is declared for the child content but not read. Validation

@@ -609,7 +609,7 @@ namespace MyApp.AlbaransCompra.StdFormPlugin.Controllers
               isFacturarModelButtonEnabled: IsFacturarModelButtonEnabled,
               isFacturarPopupVisible: IsFacturarPopupVisible);
 
-        var dbResult = new Result<int>();
+        Result<int> dbResult;
         // Alta
         if (_formAction == FormAction.Create || _formAction == FormAction.Clone)
         {
@@ -765,7 +765,6 @@ namespace MyApp.AlbaransCompra.StdFormPlugin.Controllers
                   isReportPopupVisible: IsReportPopupVisible,
                   isFacturarModelButtonEnabled: IsFacturarModelButtonEnabled,
                   isFacturarPopupVisible: IsFacturarPopupVisible);
-              await Task.CompletedTask;
           }
           else
           {
@@ -914,8 +913,6 @@ namespace MyApp.AlbaransCompra.StdFormPlugin.Controllers
                   isFacturarModelButtonEnabled: IsFacturarModelButtonEnabled,
                   isFacturarPopupVisible: false);
           }
-          await Task.CompletedTask;
-
       }
 
       public async Task OnRejectFacturarAsync()
