@@ -68,7 +68,7 @@ public class AlbaraCompraArticlesTests : PluginTestContext
         Boto(Grid(cut), "tt-new-model").Click();
         var popup = Popup(cut);
         Tria(popup, "codiarticle_combobox", "A004");
-        Assert.Equal("Aigua mineral 1,5 l", Valor(popup, "descripcio_textedit"));
+        popup.WaitForAssertion(() => Assert.Equal("Aigua mineral 1,5 l", Valor(popup, "descripcio_textedit")));
         Assert.Equal("CAIXA", Valor(popup, "coditipusunitat_textbox"));
         Assert.Equal("3.60", Valor(popup, "preu_spinedit"));
         Assert.Equal("RED Reduït", Valor(popup, "iva_combobox"));
@@ -128,7 +128,7 @@ public class AlbaraCompraArticlesTests : PluginTestContext
 
         Fila(cut, "A002", "tt-delete-model");
         Boto(Grid(cut), "popup-secondary").Click();
-        Assert.Equal(2, Files(cut).Length);
+        Espera(() => Assert.Equal(2, Files(cut).Length));
         Fila(cut, "A002", "tt-delete-model");
         Boto(Grid(cut), "popup-primary").Click();
 
@@ -149,7 +149,7 @@ public class AlbaraCompraArticlesTests : PluginTestContext
 
         AssertToast(cut, "warning", "Registre invàlid");
         Boto(popup, "Errors").Click();
-        var errors = popup.Find(".dxbl-flyout").TextContent;
+        var errors = popup.WaitForElement(".dxbl-flyout").TextContent;
         Assert.Contains("L'article és obligatori", errors);
         Assert.Contains("Les unitats són obligatòries", errors);
         Assert.Contains("L'IVA és obligatori", errors);
@@ -171,7 +171,7 @@ public class AlbaraCompraArticlesTests : PluginTestContext
 
         AssertToast(cut, "warning", "Registre invàlid");
         Boto(popup, "Errors").Click();
-        Assert.Contains("Les unitats són obligatòries", popup.Find(".dxbl-flyout").TextContent);
+        popup.WaitForAssertion(() => Assert.Contains("Les unitats són obligatòries", popup.Find(".dxbl-flyout").TextContent));
         Assert.DoesNotContain(cut.FindAll(".ads-toast-success"), t => t.TextContent.Contains("Línia creada"));
         Assert.Equal(2, Files(cut).Length);
     }
@@ -185,9 +185,9 @@ public class AlbaraCompraArticlesTests : PluginTestContext
         var popup = Popup(cut);
         Escriu(popup, "quantitat2_spinedit", "99");
         Boto(popup, "Tancar").Click();
-        Assert.Contains("Hi han canvis sense guardar", popup.FindAll(".dxbl-popup").Last().TextContent);
+        popup.WaitForAssertion(() => Assert.Contains("Hi han canvis sense guardar", popup.FindAll(".dxbl-popup").Last().TextContent));
         Boto(popup, "popup-secondary").Click();
-        Assert.Equal("99", Valor(popup, "quantitat2_spinedit"));
+        popup.WaitForAssertion(() => Assert.Equal("99", Valor(popup, "quantitat2_spinedit")));
         Boto(popup, "Tancar").Click();
         Boto(popup, "popup-primary").Click();
 
@@ -207,7 +207,7 @@ public class AlbaraCompraArticlesTests : PluginTestContext
         Tria(popup, "codiarticle_combobox", "A003");
         Tria(popup, "serielot_combobox", "L-2602");
 
-        Assert.Equal("L-2602", Valor(popup, "serielot_combobox"));
+        popup.WaitForAssertion(() => Assert.Equal("L-2602", Valor(popup, "serielot_combobox")));
         Quiet(popup).Find("input[name=serielot_combobox]").Click();
         Assert.Equal(3, popup.WaitForElements(".dxbl-combobox-item").Count);
     }

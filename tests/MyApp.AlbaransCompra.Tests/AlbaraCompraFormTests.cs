@@ -14,7 +14,7 @@ public class AlbaraCompraFormTests : PluginTestContext
         var cut = ObrirFormulari();
 
         Tria(cut, "proveidor_combobox", "P002");
-        Assert.Equal("USD Dòlar EUA", Valor(cut, "moneda_combobox"));
+        cut.WaitForAssertion(() => Assert.Equal("USD Dòlar EUA", Valor(cut, "moneda_combobox")));
         Assert.Equal("60D Rebut a 60 dies", Valor(cut, "formapago_combobox"));
         Assert.Equal("TR02 Logística Mediterrània SA", Valor(cut, "agencia_combobox"));
         Assert.Equal("IMP Importació", Valor(cut, "modiva_combobox"));
@@ -41,7 +41,7 @@ public class AlbaraCompraFormTests : PluginTestContext
 
         AssertToast(cut, "warning", "Registre invàlid");
         Boto(cut, "Errors").Click();
-        var errors = cut.Find(".dxbl-flyout").TextContent;
+        var errors = cut.WaitForElement(".dxbl-flyout").TextContent;
         Assert.Contains("El magatzem és obligatori", errors);
         Assert.Contains("El proveïdor és obligatori", errors);
         Assert.Matches("/albaracompra_form\\?", Navigation.Uri);
@@ -98,9 +98,9 @@ public class AlbaraCompraFormTests : PluginTestContext
         var cut = ObrirFormulari(IdAlbaraDesat, "");
 
         Boto(cut, "Eliminar").Click();
-        Assert.Contains("Vol eliminar aquest registre?", cut.Find(".dxbl-popup").TextContent);
+        cut.WaitForAssertion(() => Assert.Contains("Vol eliminar aquest registre?", cut.Find(".dxbl-popup").TextContent));
         Boto(cut, "popup-secondary").Click();
-        Assert.Empty(cut.FindAll(".dxbl-popup"));
+        cut.WaitForAssertion(() => Assert.Empty(cut.FindAll(".dxbl-popup")));
         Boto(cut, "Eliminar").Click();
         Boto(cut, "popup-primary").Click();
 
@@ -115,19 +115,19 @@ public class AlbaraCompraFormTests : PluginTestContext
     {
         var cut = ObrirFormulari(IdAlbaraDesat, "");
         Boto(cut, "Tancar").Click();
-        Assert.EndsWith("/albaranscompra?reloadSettings=true", Navigation.Uri);
+        Espera(() => Assert.EndsWith("/albaranscompra?reloadSettings=true", Navigation.Uri));
 
         cut = ObrirFormulari(IdAlbaraDesat, "");
         Escriu(cut, "referencia_textbox", "canviada");
         Boto(cut, "Tancar").Click();
-        Assert.Contains("Hi han canvis sense guardar", cut.Find(".dxbl-popup").TextContent);
+        cut.WaitForAssertion(() => Assert.Contains("Hi han canvis sense guardar", cut.Find(".dxbl-popup").TextContent));
         Boto(cut, "popup-secondary").Click();
-        Assert.Empty(cut.FindAll(".dxbl-popup"));
+        cut.WaitForAssertion(() => Assert.Empty(cut.FindAll(".dxbl-popup")));
         Assert.Contains(IdAlbaraDesat.ToString(), Navigation.Uri);
 
         Boto(cut, "Tancar").Click();
         Boto(cut, "popup-primary").Click();
-        Assert.EndsWith("/albaranscompra?reloadSettings=true", Navigation.Uri);
+        Espera(() => Assert.EndsWith("/albaranscompra?reloadSettings=true", Navigation.Uri));
     }
 
     [Fact]
@@ -151,7 +151,7 @@ public class AlbaraCompraFormTests : PluginTestContext
         Assert.Contains("429.37", totals);
         Assert.Contains("520.22", totals);
         cut.Find(".dxbl-flyout button").Click();
-        Assert.Empty(cut.FindAll(".dxbl-flyout"));
+        cut.WaitForAssertion(() => Assert.Empty(cut.FindAll(".dxbl-flyout")));
     }
 
     [Fact]
@@ -165,10 +165,10 @@ public class AlbaraCompraFormTests : PluginTestContext
         Assert.Contains("Pintura plàstica blanca 15 l", report);
         Assert.DoesNotContain("42.8000", report);
         cut.Find(".dxbl-popup button").Click();
-        Assert.Empty(cut.FindAll(".dxbl-popup"));
+        cut.WaitForAssertion(() => Assert.Empty(cut.FindAll(".dxbl-popup")));
 
         Boto(cut, "Imprimir").Click();
-        cut.FindAll(".dxbl-popup input[type=radio]")[1].Change(true);
+        cut.WaitForAssertion(() => cut.FindAll(".dxbl-popup input[type=radio]")[1].Change(true));
         Boto(cut, "popup-primary").Click();
         cut.WaitForAssertion(() => Assert.Contains("42.8000", cut.Find(".dxbl-popup").TextContent));
         Assert.Contains("378.00", cut.Find(".dxbl-popup").TextContent);
@@ -180,7 +180,7 @@ public class AlbaraCompraFormTests : PluginTestContext
         var cut = ObrirFormulari(IdAlbaraDesat, "");
 
         Boto(cut, "Facturar").Click();
-        cut.Find(".dxbl-popup input[type=checkbox]").Change(true);
+        cut.WaitForAssertion(() => cut.Find(".dxbl-popup input[type=checkbox]").Change(true));
         Boto(cut, "popup-primary").Click();
 
         AssertToast(cut, "success", "Albarà facturat");
