@@ -14,7 +14,7 @@ public class AlbaraCompraArticlesTests : PluginTestContext
     private IRenderedComponent<ContainerFragment> ObrirArticles()
     {
         var cut = ObrirFormulari(IdAlbaraDesat, "");
-        Pestanya(cut, "Articles");
+        Espera(() => Pestanya(cut, "Articles"));
         Espera(() => Assert.NotEmpty(Files(cut)));
         return cut;
     }

@@ -97,11 +97,14 @@ public abstract class PluginTestContext : BunitContext, IAsyncLifetime
         }
     }
 
-    /// <summary>Opens a combo box and picks the item whose row holds the text.</summary>
+    /// <summary>
+    /// Opens a combo box and picks the item whose row holds the text. The item is found and
+    /// clicked on the renderer's dispatcher, so the list cannot render again between the two.
+    /// </summary>
     protected static void Tria<T>(IRenderedComponent<T> cut, string combo, string text) where T : IComponent
     {
         Quiet(cut).Find($"input[name={combo}]").Click();
-        Espera(() => Quiet(cut).FindAll(".dxbl-combobox-item").Single(r => r.TextContent.Contains(text)).Click());
+        Espera(() => Quiet(cut).InvokeAsync(() => cut.FindAll(".dxbl-combobox-item").Single(r => r.TextContent.Contains(text)).Click()).Wait());
     }
 
     protected static IElement Boto<T>(IRenderedComponent<T> cut, string name) where T : IComponent
